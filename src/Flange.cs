@@ -152,4 +152,14 @@ namespace Elnotra.Flange
         public string SealSizeF0 { get => _sealSizeF0; set => _sealSizeF0 = value; }
         public string SealSizeR1 { get => _sealSizeR1; set => _sealSizeR1 = value; }
     }
+    /// <summary>
+    /// One PN,DN pair of a size table.
+    /// </summary>
+    public class FlangeSimpleSize
+    {
+        private double _flangePN;
+        private double _flangeDN;
+        public double FlangePN { get => _flangePN; set => _flangePN = value; }
+        public double FlangeDN { get => _flangeDN; set => _flangeDN = value; }
+    }
 }

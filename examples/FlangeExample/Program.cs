@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Elnotra.Flange;
 using NpsHelper = Elnotra.Flange.NPS.FlangeCodeHelper;
 

@@ -1,4 +1,3 @@
-using Elnotra.Flange;
 using Xunit;
 
 namespace Elnotra.Flange.Tests

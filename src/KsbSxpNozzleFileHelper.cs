@@ -128,7 +128,7 @@ namespace Elnotra.Flange
             {
                 return null;
             }
-            for (int i = 0; i < AllList.Count; i++)
+            for (int i = 0; i < (AllList?.Count ?? 0); i++)
             {
                 NozzlePumpName data = AllList[i];
                 if (AllList[i].PumpName == pumpName)

@@ -74,14 +74,14 @@ namespace Elnotra.Flange.NPS
         /// </summary>
         public static double GetSizeInch(string asme_code)
         {
-            // Strips inch marks and the "NPS" prefix, then accepts "-", space and ½/¼/¾ forms for
-            // fractional sizes; whole sizes go through double.TryParse.
+            // Strips inch marks, the "NPS" prefix and surrounding spaces, then accepts "-", space
+            // and ½/¼/¾ forms for fractional sizes; whole sizes go through double.TryParse.
             if (string.IsNullOrEmpty(asme_code) || string.IsNullOrWhiteSpace(asme_code))
             {
                 return 0;
             }
             asme_code = asme_code.Replace("\"", "");
-            asme_code = asme_code.Replace("NPS", "");
+            asme_code = asme_code.Replace("NPS", "").Trim();
             //0.5
             if (asme_code == "1/2" || asme_code == "½")
             {
@@ -119,8 +119,7 @@ namespace Elnotra.Flange.NPS
             }
             else
             {
-                // Unparseable text yields 0, and spaces left after removing "NPS" are tolerated by
-                // TryParse.
+                // Unparseable text yields 0.
                 double inch = 0;
                 double.TryParse(asme_code, out inch);
                 return inch;
@@ -169,7 +168,7 @@ namespace Elnotra.Flange.NPS
             }
             string str = asmeCode.Replace("NPS", "");
             str = str.Replace("\"", "");
-            switch (str)
+            switch (str.Trim())
             {
                 case "1/4": return 0.25;
                 case "1/2": return .5;
@@ -207,7 +206,7 @@ namespace Elnotra.Flange.NPS
             }
             string str = asmeCode.Replace("NPS", "");
             str = str.Replace("\"", "");
-            switch (str)
+            switch (str.Trim())
             {
                 case "1/2": return 15;
                 case "3/4": return 20;
@@ -272,7 +271,7 @@ namespace Elnotra.Flange.NPS
                 case "150": return "6";
                 case "200": return "8";
             }
-            double intcode =double.Parse( System.Text.RegularExpressions.Regex.Replace(dnCode, "[^\\d.\\d]", ""));
+            double intcode = 0;
             if (double.TryParse(str, out intcode))
             {
                 double inch = intcode / 25;

@@ -25,6 +25,7 @@ namespace Elnotra.Flange.Tests
             Assert.Equal(0.5, NpsHelper.GetSizeInch("½"));
             Assert.Equal(1.75, NpsHelper.GetSizeInch("NPS1-¾\""));
             Assert.Equal(12, NpsHelper.GetSizeInch("NPS 12"));
+            Assert.Equal(1.5, NpsHelper.GetSizeInch("NPS 1-1/2"));
             Assert.Equal(0, NpsHelper.GetSizeInch("abc"));
             Assert.Equal(0, NpsHelper.GetSizeInch(" "));
         }
@@ -34,6 +35,7 @@ namespace Elnotra.Flange.Tests
         {
             Assert.Equal(3.25, NpsHelper.TransDoubleSize("NPS3-1/4\""));
             Assert.Equal(24, NpsHelper.TransDoubleSize("24\""));
+            Assert.Equal(1.5, NpsHelper.TransDoubleSize("NPS 1-1/2"));
             Assert.Equal(0, NpsHelper.TransDoubleSize("2 1/2"));
             Assert.Equal(0, NpsHelper.TransDoubleSize("2.5"));
             Assert.Equal(0, NpsHelper.TransDoubleSize(""));
@@ -53,6 +55,8 @@ namespace Elnotra.Flange.Tests
             Assert.Equal(65, NpsHelper.ToFlangeCodeDN("2-1/2"));
             Assert.Equal(90, NpsHelper.ToFlangeCodeDN("NPS3-1/2\""));
             Assert.Equal(300, NpsHelper.ToFlangeCodeDN("NPS 12"));
+            Assert.Equal(80, NpsHelper.ToFlangeCodeDN("NPS 3"));
+            Assert.Equal(40, NpsHelper.ToFlangeCodeDN("NPS 1-1/2"));
             Assert.Equal(100, NpsHelper.ToFlangeCodeDN("100"));
             Assert.Equal(0, NpsHelper.ToFlangeCodeDN(""));
 
@@ -60,6 +64,7 @@ namespace Elnotra.Flange.Tests
             Assert.Equal("10", NpsHelper.ToFlangeCodeNPS("DN 250"));
             Assert.Equal("1/2", NpsHelper.ToFlangeCodeNPS("10"));
             Assert.Equal("", NpsHelper.ToFlangeCodeNPS(""));
+            Assert.Equal("", NpsHelper.ToFlangeCodeNPS("DN"));
         }
     }
 }

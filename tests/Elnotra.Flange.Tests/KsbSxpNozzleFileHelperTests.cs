@@ -55,6 +55,9 @@ namespace Elnotra.Flange.Tests
                 Assert.Single(list);
                 Assert.Equal("5", list[0].SizeFx);
                 Assert.Null(list[0].SizeDN);
+                Reset();
+                File.WriteAllText(XmlPath, "<R />");
+                Assert.Null(KsbSxpNozzleFileHelper.GetByPumpName("P1"));
             }
             finally
             {

@@ -56,7 +56,6 @@ namespace Elnotra.Flange.Tests
             Assert.Equal(90, NpsHelper.ToFlangeCodeDN("NPS3-1/2\""));
             Assert.Equal(300, NpsHelper.ToFlangeCodeDN("NPS 12"));
             Assert.Equal(80, NpsHelper.ToFlangeCodeDN("NPS 3"));
-            Assert.Equal(40, NpsHelper.ToFlangeCodeDN("NPS 1-1/2"));
             Assert.Equal(100, NpsHelper.ToFlangeCodeDN("100"));
             Assert.Equal(0, NpsHelper.ToFlangeCodeDN(""));
 

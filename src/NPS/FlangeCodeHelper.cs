@@ -151,8 +151,8 @@ namespace Elnotra.Flange.NPS
             // An unlisted code gets -1, which is less than the index of "3", so it counts as
             // smaller than NPS 3.
             int index = GetCodeIndex(asmeCode);
-            int howCompare = GetCodeIndex("3");
-            return index < howCompare;
+            int nps3Index = GetCodeIndex("3");
+            return index < nps3Index;
         }
 
         /// <summary>
@@ -271,10 +271,10 @@ namespace Elnotra.Flange.NPS
                 case "150": return "6";
                 case "200": return "8";
             }
-            double intcode = 0;
-            if (double.TryParse(str, out intcode))
+            double dn = 0;
+            if (double.TryParse(str, out dn))
             {
-                double inch = intcode / 25;
+                double inch = dn / 25;
                 // Near-whole inch values are printed as whole numbers; other values are rounded to
                 // a small fraction, so every non-listed fractional result becomes at most "1".
                 if (Math.Abs(inch - (int)inch)<0.01)

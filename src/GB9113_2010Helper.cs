@@ -85,7 +85,7 @@ namespace Elnotra.Flange
                     DN_List = allTypeSize.Where(x => x.FlangePN == pn).OrderBy(x => x.FlangeDN).Select(x => x.FlangeDN).ToList(),
                 });
             }
-            // Cached for 10 in whatever unit DataCache uses; callers share the same list instance,
+            // Cached for 10 minutes; callers share the same list instance,
             // so mutating it changes the cached data.
             DataCache.SetCache(cacheName, list, 10);
             return list;
